@@ -72,6 +72,28 @@ public class ProjectManager : IProjectManager
         return await _repository.GetListAsync(model);
     }
 
+    public async Task<ProjectDetailDto> GetForEdit(int id)
+    {
+        return await _repository.GetForEdit(id);
+    }
+
+    public async Task<List<SelectListItemDto>> GetSelectedItemsAsync(int frameworkId)
+    {
+        return await _repository.GetSelectedItemsAsync(frameworkId);
+    }
+
+    public async Task<List<SelectListItemDto>> GetSelectedPlatformItemsAsync()
+    {
+        return await _repository.GetSelectedPlatformItemsAsync();
+    }
+
+    public async Task<bool> ToggleStatus(int id)
+    {
+        var result = await _repository.ToggleStatus(id);
+        await _unitOfWork.SaveChangesAsync();
+        return result;
+    }
+
     public async Task<int> DeleteAsync(int id)
     {
         await _repository.DeleteAsync(id);

@@ -6,19 +6,19 @@ using System.Threading.Tasks;
 namespace ExtensionManager.Infrastructure.Managers
 {
     /// <summary>
-    /// Project operations; list queries are scoped by the workspace filter model.
+    /// Project operations; list queries take the plain filter model.
     /// </summary>
     public interface IProjectManager
     {
-        Task<int> Add(ProjectAddModel model);
+        Task<int> AddAsync(ProjectAddModel model);
 
-        Task<int> Edit(ProjectEditModel model);
+        Task<int> EditAsync(ProjectEditModel model);
 
-        Task<ProjectDetailDto> GetDetail(int id);
+        Task<ProjectDetailDto> GetDetailAsync(int id);
 
         Task<ProjectDetailDto> GetForEdit(int id);
 
-        Task<TableDto<ProjectListDto>> GetPagedResult(WorkspaceFilterModel model);
+        Task<TableDto<ProjectListDto>> GetListAsync(FilterModel model);
 
         /// <summary>
         /// Select items are limited to the given framework id.
@@ -29,6 +29,6 @@ namespace ExtensionManager.Infrastructure.Managers
 
         Task<bool> ToggleStatus(int id);
 
-        Task Delete(int id);
+        Task<int> DeleteAsync(int id);
     }
 }

@@ -11,20 +11,20 @@ namespace ExtensionManager.Infrastructure.Repositories
     /// </summary>
     public interface IProjectRepository
     {
-        Task Add(Project entity);
+        Task AddAsync(Project entity);
 
         void Edit(Project entity);
 
-        Task<Project> GetById(int id);
+        Task<Project> GetByIdAsync(int id);
 
         /// <summary>
         /// Detail and edit views both return the same detail DTO type.
         /// </summary>
-        Task<ProjectDetailDto> GetDetail(int id);
+        Task<ProjectDetailDto> GetDetailAsync(int id);
 
         Task<ProjectDetailDto> GetForEdit(int id);
 
-        Task<TableDto<ProjectListDto>> GetPagedResult(WorkspaceFilterModel model);
+        Task<TableDto<ProjectListDto>> GetListAsync(FilterModel model);
 
         Task<List<SelectListItemDto>> GetSelectedItemsAsync(int frameworkId);
 
@@ -32,6 +32,6 @@ namespace ExtensionManager.Infrastructure.Repositories
 
         Task<bool> ToggleStatus(int id);
 
-        Task Delete(int id);
+        Task DeleteAsync(int id);
     }
 }

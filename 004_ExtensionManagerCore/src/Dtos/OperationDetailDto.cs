@@ -1,0 +1,11 @@
+namespace ExtensionManager.Dtos
+{
+    public class OperationDetailDto
+    {
+        public int Id { get; set; }
+        public string Key { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public int RecordStatus { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ExtensionManager.Dtos
+{
+    public class ReviewDto
+    {
+    }
+}

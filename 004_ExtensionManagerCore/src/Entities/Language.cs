@@ -1,0 +1,10 @@
+namespace ExtensionManager.Entities
+{
+    public class Language : EntityBase
+    {
+        public string Symbol { get; set; }
+        public string Name { get; set; }
+        public string Extension { get; set; }
+        public string Description { get; set; }
+    }
+}

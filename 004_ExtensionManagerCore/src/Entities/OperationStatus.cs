@@ -1,0 +1,7 @@
+namespace ExtensionManager.Entities
+{
+    public enum OperationStatus
+    {
+        Checked
+    }
+}

@@ -1,0 +1,7 @@
+namespace ExtensionManager.Entities
+{
+    public class Platform : EntityBase
+    {
+        public string Name { get; set; }
+    }
+}

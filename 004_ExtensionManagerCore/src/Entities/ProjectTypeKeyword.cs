@@ -1,0 +1,10 @@
+namespace ExtensionManager.Entities
+{
+    public class ProjectTypeKeyword : EntityBase
+    {
+        public int ProjectTypeId { get; set; }
+        public string Key { get; set; }
+        public string Value { get; set; }
+        public string Description { get; set; }
+    }
+}

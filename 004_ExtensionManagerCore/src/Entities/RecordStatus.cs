@@ -1,0 +1,9 @@
+namespace ExtensionManager.Entities
+{
+    public enum RecordStatus
+    {
+        Inactive,
+        Active,
+        Approved
+    }
+}

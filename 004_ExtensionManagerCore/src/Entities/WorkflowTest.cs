@@ -1,0 +1,6 @@
+namespace ExtensionManager.Entities
+{
+    public class WorkflowTest
+    {
+    }
+}

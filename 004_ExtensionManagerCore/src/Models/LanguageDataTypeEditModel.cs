@@ -1,0 +1,7 @@
+namespace ExtensionManager.Models
+{
+    public class LanguageDataTypeEditModel : LanguageDataTypeAddModel
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ExtensionManager.Models
+{
+    public class LanguageEditModel : LanguageAddModel
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ExtensionManager.Models
+{
+    public class LanguageFilterModel : FilterModel
+    {
+        public int LanguageId { get; set; }
+    }
+}

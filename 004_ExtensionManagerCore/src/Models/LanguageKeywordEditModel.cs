@@ -1,0 +1,7 @@
+namespace ExtensionManager.Models
+{
+    public class LanguageKeywordEditModel : LanguageKeywordAddModel
+    {
+        public int Id { get; set; }
+    }
+}

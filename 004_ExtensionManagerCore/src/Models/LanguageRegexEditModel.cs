@@ -1,0 +1,7 @@
+namespace ExtensionManager.Models
+{
+    public class LanguageRegexEditModel : LanguageRegexAddModel
+    {
+        public int Id { get; set; }
+    }
+}

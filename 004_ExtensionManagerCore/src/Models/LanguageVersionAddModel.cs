@@ -1,0 +1,11 @@
+namespace ExtensionManager.Models
+{
+    public class LanguageVersionAddModel
+    {
+        public int LanguageId { get; set; }
+        public int Major { get; set; }
+        public int Minor { get; set; }
+        public int Patch { get; set; }
+        public DateTime ReleaseDate { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ExtensionManager.Models
+{
+    public class LanguageVersionEditModel : LanguageVersionAddModel
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ExtensionManager.Models
+{
+    public class OperationEditModel : OperationAddModel
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ExtensionManager.Models
+{
+    public class ProjectEditModel : ProjectAddModel
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ExtensionManager.Models
+{
+    public class ProjectKeywordEditModel : ProjectTypeKeywordAddModel
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ExtensionManager.Models
+{
+    public class ProjectTypeEditModel : ProjectTypeAddModel
+    {
+        public int Id { get; set; }
+    }
+}

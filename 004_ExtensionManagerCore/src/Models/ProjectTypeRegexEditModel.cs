@@ -1,0 +1,7 @@
+namespace ExtensionManager.Models
+{
+    public class ProjectTypeRegexEditModel : ProjectTypeRegexAddModel
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ExtensionManager.Models
+{
+    public class UpdateOprationStatusModel
+    {
+        public int Id { get; set; }
+        public int OperationStatus { get; set; }
+        public string OperationMessage { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ExtensionManager.Models
+{
+    public class WorkflowTestEditModel
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace ExtensionManager.Utilities
+{
+    public static class Utility
+    {
+        public static DateTime GetDateTime()
+        {
+            return DateTime.Now;
+        }
+    }
+}
