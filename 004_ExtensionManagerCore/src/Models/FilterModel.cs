@@ -3,7 +3,7 @@ namespace ExtensionManager.Models
     public class FilterModel
     {
         public string Search { get; set; }
-        public int PageNumber { get; set; } = 1;
-        public int PageSize { get; set; } = 10;
+        public int PageNumber { get; set; }
+        public int PageSize { get; set; }
     }
 }

@@ -31,6 +31,6 @@ public class ExtensionManagerDbContext : IdentityDbContext<User>, IUnitOfWork
     protected override void OnModelCreating(ModelBuilder builder)
     {
         base.OnModelCreating(builder);
-        builder.Entity<ProjectOperation>().OwnsMany(x => x.ProjectOperationDetails);
+        builder.Entity<ProjectOperation>().OwnsMany(x => x.ProjectOperationDetails, detail => detail.HasKey(x => x.Id));
     }
 }
