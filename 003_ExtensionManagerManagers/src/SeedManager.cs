@@ -7,6 +7,7 @@ using ExtensionManager.Models;
 using ExtensionManager.Utilities;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Configuration;
 
 namespace ExtensionManager.Managers;
 
@@ -22,6 +23,7 @@ public class SeedManager : ISeedManager
     private readonly IOperationRepository _operationRepository;
     private readonly IProjectTypeOperationRepository _projectTypeOperationRepository;
     private readonly IUnitOfWork _unitOfWork;
+    private readonly IConfiguration _configuration;
     /// <summary>
     /// Set only when the default user is created in this run; on later runs it stays null and later
     /// seeds are stamped with null.
@@ -34,7 +36,8 @@ public class SeedManager : ISeedManager
         IProjectTypeRepository projectTypeRepository,
         IOperationRepository operationRepository,
         IProjectTypeOperationRepository projectTypeOperationRepository,
-        IUnitOfWork unitOfWork)
+        IUnitOfWork unitOfWork,
+        IConfiguration configuration)
     {
         _roleManager = roleManager;
         _userManager = userManager;
@@ -42,6 +45,7 @@ public class SeedManager : ISeedManager
         _operationRepository = operationRepository;
         _projectTypeOperationRepository = projectTypeOperationRepository;
         _unitOfWork = unitOfWork;
+        _configuration = configuration;
     }
 
     /// <summary>
@@ -61,8 +65,8 @@ public class SeedManager : ISeedManager
     {
         try
         {
-            // Each step swallows all exceptions, so a failure skips only the rest of that step and
-            // seeding goes on.
+            // The later steps swallow all exceptions, so a failure skips only the rest of that step
+            // and seeding goes on; a failure here is passed on, since the users need the roles.
             if (!await _roleManager.Roles.AnyAsync(x => x.Name.Equals("Administrator")))
                 await _roleManager.CreateAsync(new IdentityRole("Administrator"));
             if (!await _roleManager.Roles.AnyAsync(x => x.Name.Equals("Developer")))
@@ -70,6 +74,7 @@ public class SeedManager : ISeedManager
         }
         catch (Exception)
         {
+            throw;
         }
     }
 
@@ -77,7 +82,7 @@ public class SeedManager : ISeedManager
     {
         try
         {
-            const string defaultPassword = "Placeholder@123";
+            var defaultPassword = _configuration["Seed:DefaultPassword"];
             var defaultUsers = new List<User>
             {
                 new()

@@ -2,6 +2,7 @@ using System.Net;
 using System.Net.Http.Json;
 using ExtensionManager.Entities;
 using ExtensionManager.Infrastructure.Managers;
+using Microsoft.AspNetCore.Hosting;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace ExtensionManager.Tests;
@@ -34,6 +35,17 @@ public class HostTests : IClassFixture<ApiFactory>
         var stamps = _factory.Query(db => db.ProjectTypes.Select(x => x.CreatedBy)
             .Concat(db.Operations.Select(x => x.CreatedBy)).Distinct().ToList());
         Assert.Equal(new[] { _factory.Query(db => db.Users.Single().Id) }, stamps);
+    }
+
+    [Fact]
+    public async Task Start_GivesTheSeededAccountThePasswordOfTheSetting()
+    {
+        using var factory = new ApiFactory();
+        var client = factory.WithWebHostBuilder(builder => builder.UseSetting("Seed:DefaultPassword", "Deployed@456"))
+            .CreateClient();
+        var response = await client.PostAsJsonAsync("/login",
+            new { Email = "jordan.smith@devteam.example", Password = "Deployed@456" });
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
     }
 
     [Fact]
