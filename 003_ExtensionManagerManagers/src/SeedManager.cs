@@ -63,19 +63,12 @@ public class SeedManager : ISeedManager
 
     private async Task SeedRolesAsync()
     {
-        try
-        {
-            // The later steps swallow all exceptions, so a failure skips only the rest of that step
-            // and seeding goes on; a failure here is passed on, since the users need the roles.
-            if (!await _roleManager.Roles.AnyAsync(x => x.Name.Equals("Administrator")))
-                await _roleManager.CreateAsync(new IdentityRole("Administrator"));
-            if (!await _roleManager.Roles.AnyAsync(x => x.Name.Equals("Developer")))
-                await _roleManager.CreateAsync(new IdentityRole("Developer"));
-        }
-        catch (Exception)
-        {
-            throw;
-        }
+        // The later steps swallow all exceptions, so a failure skips only the rest of that step
+        // and seeding goes on; a failure here is passed on, since the users need the roles.
+        if (!await _roleManager.Roles.AnyAsync(x => x.Name.Equals("Administrator")))
+            await _roleManager.CreateAsync(new IdentityRole("Administrator"));
+        if (!await _roleManager.Roles.AnyAsync(x => x.Name.Equals("Developer")))
+            await _roleManager.CreateAsync(new IdentityRole("Developer"));
     }
 
     private async Task SeedUsersAsync()
@@ -96,8 +89,7 @@ public class SeedManager : ISeedManager
                     RecordStatus = (int)RecordStatus.Approved
                 }
             };
-            var users = defaultUsers;
-            foreach (var user in users)
+            foreach (var user in defaultUsers)
             {
                 if (!await _userManager.Users.AnyAsync(x => x.UserName.Equals(user.UserName)))
                 {
