@@ -40,8 +40,8 @@ public class ProjectOperationManager : IProjectOperationManager
 
     public async Task<int> AddAsync(ProjectOperationAddModel model)
     {
-        var opertion = await _operationRepository.GetByKeyAsync(model.OperationKey);
-        if (opertion == null)
+        var operation = await _operationRepository.GetByKeyAsync(model.OperationKey);
+        if (operation == null)
             throw new Exception("Operation not found");
 
         var project = await _projectRepository.GetByIdAsync(model.ProjectId);
@@ -52,7 +52,7 @@ public class ProjectOperationManager : IProjectOperationManager
         // nothing is saved.
         var projectTypeOperation =
             await _projectTypeOperationRepository.GetByProjectTypeIdAndOperationIdAsync(project.ProjectTypeId,
-                opertion.Id);
+                operation.Id);
 
         var entity = ProjectOperationFactory.Create(model, projectTypeOperation.Id, _userId);
         await _repository.AddAsync(entity);
